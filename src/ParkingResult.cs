@@ -1,0 +1,4 @@
+public enum ParkingResult
+{
+    Correct, WrongWay, OnParking, Outside
+}
